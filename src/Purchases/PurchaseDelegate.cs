@@ -11,7 +11,7 @@ namespace Purchases
 
         void Awake()
         {
-
+            InAppPurchaseManager.Initialize(this);
         }
 
         public void OnInitializeSuccess()

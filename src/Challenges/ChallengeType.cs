@@ -1,0 +1,9 @@
+namespace Challenges
+{
+    public enum ChallengeType
+    {
+        Easy,
+        Medium,
+        Hard
+    }
+}

@@ -1,0 +1,23 @@
+namespace Skins
+{
+	using Currency;
+	using Events;
+
+	public abstract class EventSkin : Skin
+	{
+		protected EventSkin(SkinType type, SkinId id, PriceTier priceTier, string eventType) : base(type, id, priceTier)
+		{
+			GameEvents.AddListener(eventType, OnEvent);
+		}
+
+		private void OnEvent(Event e)
+		{
+			if (!IsUnlocked && UnlockConditionsAreMetWithEvent(e))
+			{
+				Unlock();
+			}
+		}
+
+		protected abstract bool UnlockConditionsAreMetWithEvent(Event e);
+	}
+}

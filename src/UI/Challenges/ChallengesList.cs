@@ -1,0 +1,6 @@
+namespace UI.Challenges
+{
+    public class ChallengesList : ScrollList<ChallengesListItemRenderer, ChallengesListItemRendererData>
+    {
+    }
+}

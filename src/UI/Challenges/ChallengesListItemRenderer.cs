@@ -1,0 +1,6 @@
+namespace UI.Challenges
+{
+    public class ChallengesListItemRenderer : ScrollListItemRenderer<ChallengesListItemRendererData, ChallengesListItemRenderer>
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace UI.Skins
+{
+    public class SkinsList : ScrollList<SkinsListItemRenderer, SkinsListItemRendererData>
+    {
+    }
+}
