@@ -14,7 +14,6 @@ namespace UnityEngine.Purchasing
 
     public enum PurchaseFailureReason
     {
-        ProductUnavailable,
         PaymentDeclined
     }
 
@@ -45,11 +44,7 @@ namespace UnityEngine.Purchasing
 
         public void Purchase(string productId, Action<string> onComplete, Action<string, PurchaseFailureReason> onFailure)
         {
-            if (!_products.Contains(productId))
-            {
-                onFailure(productId, PurchaseFailureReason.ProductUnavailable);
-            }
-            else if (!PaidProducts.Contains(productId))
+            if (!PaidProducts.Contains(productId))
             {
                 onFailure(productId, PurchaseFailureReason.PaymentDeclined);
             }
