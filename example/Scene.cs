@@ -20,7 +20,7 @@ namespace Example
     public class Scene
     {
         public static readonly SkinType[] SkinTypes = { SkinType.Player, SkinType.Ground, SkinType.Setting };
-        public static readonly ChallengeType[] ChallengeTypes = { ChallengeType.Easy, ChallengeType.Medium, ChallengeType.Hard };
+        private static readonly ChallengeType[] ChallengeTypes = { ChallengeType.Easy, ChallengeType.Medium, ChallengeType.Hard };
 
         private readonly List<GameObject> _objects = new List<GameObject>();
 
@@ -29,7 +29,6 @@ namespace Example
         public readonly SkinUnlockNotification SkinUnlockNotification;
         public readonly Transform PlayerPhysics;
         public readonly PlayerRenderer PlayerRenderer;
-        public readonly PurchaseDelegate PurchaseDelegate;
         public readonly RemoveAdsPurchase RemoveAdsPurchase;
         public readonly RestorePurchases RestorePurchases;
         public readonly WaitPopUp WaitPopUp;
@@ -82,8 +81,7 @@ namespace Example
             PlayerRenderer = Create("Player renderer").AddComponent<PlayerRenderer>();
             Set(PlayerRenderer, "_playerPhysics", PlayerPhysics);
 
-            GameObject purchases = Create("Purchases");
-            PurchaseDelegate = purchases.AddComponent<PurchaseDelegate>();
+            Create("Purchases").AddComponent<PurchaseDelegate>();
             RemoveAdsPurchase = Create("Remove ads button").AddComponent<RemoveAdsPurchase>();
             RestorePurchases = Create("Restore button").AddComponent<RestorePurchases>();
             WaitPopUp = Create("Wait pop-up").AddComponent<WaitPopUp>();

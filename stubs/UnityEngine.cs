@@ -90,15 +90,8 @@ namespace UnityEngine
         public T GetComponentInChildren<T>()
         {
             T found = GetComponent<T>();
-            foreach (Transform child in transform.Children)
-            {
-                if (found != null)
-                {
-                    break;
-                }
-                found = child.GetComponentInChildren<T>();
-            }
-            return found;
+            return found != null ? found
+                : transform.Children.Select(child => child.GetComponentInChildren<T>()).FirstOrDefault(c => c != null);
         }
     }
 

@@ -20,13 +20,16 @@ namespace Skins
 			Price = priceTier;
 		}
 
-		public virtual bool IsUnlocked => PlayerPrefs.GetInt($"Skin.{Type}.{Id}.Unlocked", 0) == 1;
+		private string UnlockedKey => $"Skin.{Type}.{Id}.Unlocked";
+		private string UsedKey => $"Skin.{Type}.{Id}.Used";
 
-		public virtual bool IsUsed => PlayerPrefs.GetInt($"Skin.{Type}.{Id}.Used", 0) == 1;
+		public virtual bool IsUnlocked => PlayerPrefs.GetInt(UnlockedKey, 0) == 1;
+
+		public virtual bool IsUsed => PlayerPrefs.GetInt(UsedKey, 0) == 1;
 
 		public void MarkAsUsed()
 		{
-			PlayerPrefs.SetInt($"Skin.{Type}.{Id}.Used", 1);
+			PlayerPrefs.SetInt(UsedKey, 1);
 		}
 
 		/// <summary>
@@ -38,7 +41,7 @@ namespace Skins
 			{
 				return;
 			}
-			PlayerPrefs.SetInt($"Skin.{Type}.{Id}.Unlocked", 1);
+			PlayerPrefs.SetInt(UnlockedKey, 1);
 			GameEvents.DispatchEvent(new SkinEvent(SkinEvent.UNLOCKED, Type, Id));
 		}
 	}
