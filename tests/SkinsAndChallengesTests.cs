@@ -87,6 +87,11 @@ public class SkinsAndChallengesTests : SceneTest
         Assert.Equal("Beach sprite", Scene.SkinUnlockNotification.GetComponent<Image>().sprite.name);
         Assert.Equal("Score 10000 points in all", Skins.GetSkinAssets(SkinType.Ground, SkinId.Beach).GetUnlockingText());
         Assert.Equal("Unlock/Days", Skins.GetSkinAssets(SkinType.Ground, SkinId.Candy).GetUnlockingText());
+
+        // A destroyed progress button no longer follows the unlocks.
+        Scene.SkinProgress.transform.parent.gameObject.SendMessage("OnDestroy");
+        Dispatch(new StatUpdateEvent(TotalGamesStatKey, 100));
+        Assert.Equal(3f / 10, Scene.SkinProgress.value, 3);
     }
 
     [Fact]

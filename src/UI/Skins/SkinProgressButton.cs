@@ -44,5 +44,10 @@ namespace UI.Skins
 			// Counts are summed across types, e.g. 3 unlocked of 12 total gives 0.25.
 			_slider.value = unlocked / total;
 		}
+
+		private void OnDestroy()
+		{
+			GameEvents.RemoveListener("SkinEvent.Unlocked", OnSkinUnlocked);
+		}
 	}
 }
