@@ -33,6 +33,14 @@ namespace Challenges
             GameEvents.AddListener(ChallengeEvent.Exit, OnChallengeEnded);
         }
 
+        private void OnDestroy()
+        {
+            GameEvents.RemoveListener(ChallengeEvent.Started, OnChallengeStarted);
+            GameEvents.RemoveListener(ChallengeEvent.Complete, OnChallengeComplete);
+            GameEvents.RemoveListener(ChallengeEvent.Canceled, OnChallengeEnded);
+            GameEvents.RemoveListener(ChallengeEvent.Exit, OnChallengeEnded);
+        }
+
         private void OnChallengeStarted(Events.Event e)
         {
             CurrentChallengeId = ((ChallengeEvent)e).Id;
