@@ -7,7 +7,7 @@ namespace Stats {
 		/// Passes true so completions count while a challenge is running.
 		/// </summary>
 		public TotalChallengesCompletedStat() : base(StatsManager.TotalChallengesCompletedStatKey, true) {
-			GameEvents.AddListener("ChallengeEvent.Complete", OnChallengeComplete);
+			GameEvents.AddListener(ChallengeEvent.Complete, OnChallengeComplete);
 		}
 		
 		private void OnChallengeComplete(Event obj) {

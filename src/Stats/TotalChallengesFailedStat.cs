@@ -7,7 +7,7 @@ namespace Stats {
 		/// Passes true so failures count while a challenge is running.
 		/// </summary>
 		public TotalChallengesFailedStat() : base(StatsManager.TotalChallengesFailedStatKey, true) {
-			GameEvents.AddListener("ChallengeEvent.Failed", OnChallengeFailed);
+			GameEvents.AddListener(ChallengeEvent.Failed, OnChallengeFailed);
 		}
 		
 		private void OnChallengeFailed(Event obj) {

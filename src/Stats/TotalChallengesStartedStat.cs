@@ -7,7 +7,7 @@ namespace Stats {
 		/// Passes true so starts count while a challenge is running.
 		/// </summary>
 		public TotalChallengesStartedStat() : base(StatsManager.TotalChallengesStartedStatKey, true) {
-			GameEvents.AddListener("ChallengeEvent.Started", OnChallengeStarted);
+			GameEvents.AddListener(ChallengeEvent.Started, OnChallengeStarted);
 		}
 		
 		private void OnChallengeStarted(Event obj) {

@@ -5,7 +5,7 @@ namespace Stats {
 
 		public TotalPerfectsStat() : base(StatsManager.TotalPerfectsStatKey, true) {
 			// Passes true, so perfect landings in challenges also count.
-			GameEvents.AddListener("PerfectEvent.PERFECT_LANDING", OnPerfect);
+			GameEvents.AddListener(PerfectEvent.PERFECT_LANDING, OnPerfect);
 		}
 
 		private void OnPerfect(Event e) {

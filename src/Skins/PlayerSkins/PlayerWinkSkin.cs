@@ -6,7 +6,7 @@ namespace Skins.PlayerSkins
 	
 	public class PlayerWinkSkin : EventSkin
     {
-        public PlayerWinkSkin() : base(SkinType.Player, SkinId.Wink, PriceTier.Tier4, "ChallengeEvent.Complete") {}
+        public PlayerWinkSkin() : base(SkinType.Player, SkinId.Wink, PriceTier.Tier4, ChallengeEvent.Complete) {}
 
         /// <summary>
         /// The event is ignored; unlock needs ten or more completed challenges in total.
