@@ -12,7 +12,7 @@ namespace UI.Skins
     
 		private void Awake()
 		{
-			GameEvents.AddListener("SkinEvent.Used", OnSkinsChange);
+			GameEvents.AddListener(SkinEvent.USED_FIRST_TIME, OnSkinsChange);
 		}
 
 		private void Start()
@@ -48,7 +48,7 @@ namespace UI.Skins
 		private void OnDestroy()
 		{
 			// GameEvents keeps the callback, so it must be removed when this object goes away.
-			GameEvents.RemoveListener("SkinEvent.Used", OnSkinsChange);
+			GameEvents.RemoveListener(SkinEvent.USED_FIRST_TIME, OnSkinsChange);
 		}
 	}
 }

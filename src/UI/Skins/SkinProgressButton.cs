@@ -15,7 +15,7 @@ namespace UI.Skins
 		private void Awake()
 		{
 			_slider = GetComponentInChildren<Slider>();
-			GameEvents.AddListener("SkinEvent.Unlocked", OnSkinUnlocked);
+			GameEvents.AddListener(SkinEvent.UNLOCKED, OnSkinUnlocked);
 		}
 
 		private void Start()
@@ -47,7 +47,7 @@ namespace UI.Skins
 
 		private void OnDestroy()
 		{
-			GameEvents.RemoveListener("SkinEvent.Unlocked", OnSkinUnlocked);
+			GameEvents.RemoveListener(SkinEvent.UNLOCKED, OnSkinUnlocked);
 		}
 	}
 }

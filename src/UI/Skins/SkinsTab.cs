@@ -18,7 +18,7 @@ namespace UI.Skins
         private void Awake()
         {
             base.Awake();
-            Events.GameEvents.AddListener("SkinEvent.Unlocked", OnSkinUnlocked);
+            Events.GameEvents.AddListener(Events.SkinEvent.UNLOCKED, OnSkinUnlocked);
         }
     
         private void Start()
@@ -39,7 +39,7 @@ namespace UI.Skins
     
         private void OnDestroy()
         {
-            Events.GameEvents.RemoveListener("SkinEvent.Unlocked", OnSkinUnlocked);
+            Events.GameEvents.RemoveListener(Events.SkinEvent.UNLOCKED, OnSkinUnlocked);
         }
     }
 }
