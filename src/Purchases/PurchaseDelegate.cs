@@ -37,7 +37,7 @@ namespace Purchases
                 RemoveAds();
             }		
 
-            GameEvents.DispatchEvent(new PurchaseEvent("PurchaseEvent.Success", productId));
+            GameEvents.DispatchEvent(new PurchaseEvent(PurchaseEvent.Success, productId));
         }
 
         private void RemoveAds()
@@ -55,7 +55,7 @@ namespace Purchases
         /// </summary>
         public void OnPurchaseFailure(string productId, PurchaseFailureReason reason)
         {
-            GameEvents.DispatchEvent(new PurchaseEvent("PurchaseEvent.Failure", productId));
+            GameEvents.DispatchEvent(new PurchaseEvent(PurchaseEvent.Failure, productId));
             WaitPopUp.Hide();
         }
     }

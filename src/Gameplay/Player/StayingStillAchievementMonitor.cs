@@ -12,8 +12,8 @@ namespace Gameplay.Player
 
         private void Start()
         {
-            GameEvents.AddListener("SkinMenuEvent.Open", OnMenuOpened);
-            GameEvents.AddListener("SkinMenuEvent.Close", OnMenuClosed);
+            GameEvents.AddListener(MenuEvent.Open, OnMenuOpened);
+            GameEvents.AddListener(MenuEvent.Close, OnMenuClosed);
 
             StartCountdown();
         }
@@ -49,7 +49,7 @@ namespace Gameplay.Player
             if (Time.time >= _dispatchStayingStillAt)
             {
                 // Fires once per countdown, since it is stopped right after.
-                GameEvents.DispatchEvent(new SpecialEvent("SpecialEvent.StayingStill"));
+                GameEvents.DispatchEvent(new SpecialEvent(SpecialEvent.STAYING_STILL));
 
                 StopCountdown();
             }
@@ -67,8 +67,8 @@ namespace Gameplay.Player
 
         private void OnDestroy()
         {
-            GameEvents.RemoveListener("SkinMenuEvent.Open", OnMenuOpened);
-            GameEvents.RemoveListener("SkinMenuEvent.Close", OnMenuClosed);
+            GameEvents.RemoveListener(MenuEvent.Open, OnMenuOpened);
+            GameEvents.RemoveListener(MenuEvent.Close, OnMenuClosed);
         }
     }
 }
