@@ -12,7 +12,7 @@ namespace Skins
 
 		private void OnEvent(Event e)
 		{
-			if (!IsUnlocked && UnlockConditionsAreMetWithEvent(e))
+			if (UnlockConditionsAreMetWithEvent(e))
 			{
 				Unlock();
 			}
